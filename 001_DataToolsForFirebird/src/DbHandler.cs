@@ -90,28 +90,24 @@ namespace DataToolsForFirebird
             int fieldNum = fcDatareader.FieldCount;
             w.Write(fieldNum);
 
+            // The header of type names and column names is written once, before the row loop, so
+            // it precedes all row data in the file, also when the query returns no rows.
+            for (int x = 0; x < fieldNum; x++)
+            {
+                Type t = fcDatareader.GetFieldType(x);
+                string str = fcDatareader.GetName(x);
+                Console.Write(fcDatareader.GetName(x) + ": " + t.ToString() + "; ");
+
+                Console.WriteLine();
+                // Each column contributes two length-prefixed strings: the full type name,
+                // then the column name. The reader matches on the type name text, so it
+                // must be written exactly as Type.ToString gives it.
+                w.Write(t.ToString());
+                w.Write(fcDatareader.GetName(x));
+            }
+
             while (fcDatareader.Read())
             {
-                // The header of type names and column names is written only once, before the first
-                // row's values, so it precedes all row data in the file. If the query returns no
-                // rows, no header is written although the field count is.
-                if (i == 0)
-                {
-                    for (int x = 0; x < fieldNum; x++)
-                    {
-                        Type t = fcDatareader.GetFieldType(x);
-                        string str = fcDatareader.GetName(x);
-                        Console.Write(fcDatareader.GetName(x) + ": " + t.ToString() + "; ");
-
-                        Console.WriteLine();
-                        // Each column contributes two length-prefixed strings: the full type name,
-                        // then the column name. The reader matches on the type name text, so it
-                        // must be written exactly as Type.ToString gives it.
-                        w.Write(t.ToString());
-                        w.Write(fcDatareader.GetName(x));
-                    }
-                }
-
                 // Only the first 100 rows are written, but the loop keeps reading so i ends as the
                 // full row count of the result.
                 if (i < 100)
