@@ -174,7 +174,7 @@ namespace UserControls
 
         /// <summary>
         /// Parses "value,text[,width]" entries joined by '&amp;', for example
-        /// "ID,LISTVIEWITEMTAG&amp;NAME,Name,120". Both parts are upper-cased, so the marker and
+        /// "LISTVIEWITEMTAG,ID&amp;NAME,Name,120". Both parts are upper-cased, so the marker and
         /// column names are matched in upper case.
         /// </summary>
         private void DoWithParam(string strParam)
