@@ -44,10 +44,19 @@ namespace DataToolsForFirebird
             fc.CommandType = System.Data.CommandType.Text;
             fc.CommandText = strSql;
 
-            // The reader, file and writer are closed only on normal completion; an exception
-            // leaves them open.
+            // The reader, file and writer are closed only on normal completion; an exception while
+            // reading leaves them open, and one creating the file closes the reader first.
             FbDataReader fcDatareader = fc.ExecuteReader();
-            FileStream fs = new FileStream("c:/test2.txt", FileMode.Create);
+            FileStream fs;
+            try
+            {
+                fs = new FileStream("c:/test2.txt", FileMode.Create);
+            }
+            catch
+            {
+                fcDatareader.Close();
+                throw;
+            }
             StreamWriter w = new StreamWriter(fs);
             int i = 0;
             while (fcDatareader.Read())
@@ -86,7 +95,18 @@ namespace DataToolsForFirebird
             // because the reader reads it first.
             w.Write(i);
 
-            FbDataReader fcDatareader = fc.ExecuteReader();
+            FbDataReader fcDatareader;
+            try
+            {
+                fcDatareader = fc.ExecuteReader();
+            }
+            catch
+            {
+                // A query that fails leaves the file with only the placeholder, closed so that it
+                // is not left locked.
+                w.Close();
+                throw;
+            }
             int fieldNum = fcDatareader.FieldCount;
             w.Write(fieldNum);
 
@@ -246,7 +266,9 @@ namespace DataToolsForFirebird
                 return false;
             }
 
-            FileStream fs = new FileStream(strFile, FileMode.Open);
+            // The file is read into memory at once, so a truncated or malformed file that makes a
+            // read below throw does not leave it open.
+            MemoryStream fs = new MemoryStream(File.ReadAllBytes(strFile));
             BinaryReader br = new BinaryReader(fs);
             // Row count from the header; it may exceed the rows stored, hence the extra cap of 100
             // below.
