@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using UserControls;
@@ -62,20 +63,26 @@ namespace Tests
         }
 
         [Fact]
-        public void StrikeoutReplacesStyleAndSecondClickClearsIt()
+        public void StrikeoutTogglesOwnFlagOnly()
         {
             Click("SetBold");
             Click("SetDeleteline");
-            Assert.Equal(FontStyle.Strikeout, rtb.SelectionFont.Style);
+            Assert.Equal(FontStyle.Bold | FontStyle.Strikeout, rtb.SelectionFont.Style);
             Click("SetDeleteline");
-            Assert.Equal(FontStyle.Regular, rtb.SelectionFont.Style);
+            Assert.Equal(FontStyle.Bold, rtb.SelectionFont.Style);
         }
 
         [Fact]
-        public void FontSizeListSetsSelectionSize()
+        public void FontListsSetSizeAndNameAndKeepStyle()
         {
+            Click("SetBold");
             ((ToolStripComboBox)toolbar.Items["FontSizeList"]).SelectedItem = 24;
             Assert.Equal(24f, rtb.SelectionFont.Size);
+            Assert.Equal(FontStyle.Bold, rtb.SelectionFont.Style);
+            ToolStripComboBox fonts = (ToolStripComboBox)toolbar.Items["FontStyleList"];
+            fonts.SelectedIndex = fonts.Items.Count - 1;
+            Assert.Equal(fonts.SelectedItem, rtb.SelectionFont.Name);
+            Assert.Equal(FontStyle.Bold, rtb.SelectionFont.Style);
         }
 
         [Fact]
@@ -123,6 +130,43 @@ namespace Tests
             Assert.Equal("→", Clipboard.GetText());
             Menu("粘贴PToolStripMenuItem");
             Assert.Equal("→ world", rtb.Text);
+        }
+
+        [Fact]
+        public void ImportOfBrokenRtfIsReportedNotThrown()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "broken.rtf");
+            File.WriteAllText(file, "{\\rtf1 \\'zz}");
+            Form fileDialog = null;
+            string shown = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f != fileDialog);
+                if (dialog == null) return;
+                if (fileDialog == null)
+                {
+                    fileDialog = dialog;
+                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                }
+                else
+                {
+                    timer.Stop();
+                    shown = dialog.Text;
+                }
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+            timer.Start();
+            try
+            {
+                Click("ImportRtf");
+            }
+            finally
+            {
+                timer.Dispose();
+                File.Delete(file);
+            }
+            Assert.Equal("导入", shown);
         }
 
         [Fact]

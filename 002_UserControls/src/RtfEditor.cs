@@ -194,16 +194,14 @@ namespace UserControls
               Font font = this.richTextBox1.SelectionFont;
               if (font == null) return;
               FontStyle thefont = this.richTextBox1.SelectionFont.Style;
-              // Only a style of exactly Strikeout counts as struck. Any other style is replaced by
-              // plain Strikeout, and un-striking sets Regular, so other styles are dropped either
-              // way.
-              if (thefont == FontStyle.Strikeout)
+              // Like underline, only the strikeout flag is toggled; the other styles are kept.
+              if ((thefont & FontStyle.Strikeout) == FontStyle.Strikeout)
               {
-                  font = new Font(font, FontStyle.Regular);
+                  font = new Font(font, thefont & ~FontStyle.Strikeout);
               }
               else
               {
-                  font = new Font(font, FontStyle.Strikeout);
+                  font = new Font(font, thefont | FontStyle.Strikeout);
               }
               this.richTextBox1.SelectionFont = font;
 
@@ -228,17 +226,16 @@ namespace UserControls
           {
               // Null for a mixed-font selection; the choice is then ignored.
               if (this.richTextBox1.SelectionFont == null) return;
-              // The new font is built from name and size only, so bold, italic, underline and
-              // strikeout on the selection are not carried over.
-              this.richTextBox1.SelectionFont = new Font(this.FontStyleList.SelectedItem.ToString(), this.richTextBox1.SelectionFont.Size);
+              // Size and style (bold, italic, underline, strikeout) of the selection are carried over.
+              this.richTextBox1.SelectionFont = new Font(this.FontStyleList.SelectedItem.ToString(), this.richTextBox1.SelectionFont.Size, this.richTextBox1.SelectionFont.Style);
           }
           //字符大小改变
           private void FontSizeList_SelectedIndexChanged(object sender, EventArgs e)
           {
               if (this.richTextBox1.SelectionFont == null) return;
               // Items are the integers added in GetFontSize, so their strings always parse. As
-              // with the font list, only name and size survive.
-              this.richTextBox1.SelectionFont = new Font(this.richTextBox1.SelectionFont.Name, float.Parse(this.FontSizeList.SelectedItem.ToString()));
+              // with the font list, name and style are kept.
+              this.richTextBox1.SelectionFont = new Font(this.richTextBox1.SelectionFont.Name, float.Parse(this.FontSizeList.SelectedItem.ToString()), this.richTextBox1.SelectionFont.Style);
           }
           //字符改变
           private void richTextBox1_SelectionChanged(object sender, EventArgs e)
@@ -264,10 +261,10 @@ namespace UserControls
           //上标
           private void SetCharOffUp_Click(object sender, EventArgs e)
           {
-              // If the offset has not changed since the selection was made, raise it by 5;
-              // otherwise lower it by 5. From offset 0, clicking twice goes 0 → 5 → 0, because
-              // this field stays 0 until the selection changes.
-              if (SelectionCharOffset == this.richTextBox1.SelectionCharOffset)
+              // If the offset is not above the one the selection had when it was made, raise it by
+              // 5; otherwise lower it by 5. From offset 0, clicking twice goes 0 → 5 → 0, because
+              // this field stays 0 until the selection changes; after subscript it goes -5 → 0.
+              if (SelectionCharOffset >= this.richTextBox1.SelectionCharOffset)
                   this.richTextBox1.SelectionCharOffset += 5;
               else
                   this.richTextBox1.SelectionCharOffset -= 5;
@@ -278,8 +275,8 @@ namespace UserControls
 
               // Mirror of superscript: from offset 0, two clicks go 0 → -5 → 0. Both buttons share
               // the same snapshot, so the step direction depends only on whether the offset
-              // differs from it.
-              if (SelectionCharOffset == this.richTextBox1.SelectionCharOffset)
+              // is below it.
+              if (SelectionCharOffset <= this.richTextBox1.SelectionCharOffset)
                   this.richTextBox1.SelectionCharOffset -= 5;
               else
                   this.richTextBox1.SelectionCharOffset += 5;
@@ -353,24 +350,34 @@ namespace UserControls
               open.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
               if (open.ShowDialog() == DialogResult.OK)
               {
-                  // FilterIndex is 1-based and follows the order in Filter: 1 is RTF, 2 is plain
-                  // text. Reordering the filter means reordering these cases.
-                  switch (open.FilterIndex)
+                  try
                   {
-                      case 1:
-                          this.richTextBox1.Rtf = File.ReadAllText(open.FileName);
-                          this.statusMsg.Text = "RTF文件[" + Path.GetFileName(open.FileName) + "]已被成功导入！";
-                          break;
+                      // FilterIndex is 1-based and follows the order in Filter: 1 is RTF, 2 is plain
+                      // text. Reordering the filter means reordering these cases.
+                      switch (open.FilterIndex)
+                      {
+                          case 1:
+                              this.richTextBox1.Rtf = File.ReadAllText(open.FileName);
+                              this.statusMsg.Text = "RTF文件[" + Path.GetFileName(open.FileName) + "]已被成功导入！";
+                              break;
 
-                      case 2:
-                          this.richTextBox1.Text = File.ReadAllText(open.FileName);
-                          this.statusMsg.Text = "文本文件[" + Path.GetFileName(open.FileName) + "]已被成功导入！";
-                          break;
-                      default:
-                          this.richTextBox1.Rtf = File.ReadAllText(open.FileName);
-                          break;
+                          case 2:
+                              this.richTextBox1.Text = File.ReadAllText(open.FileName);
+                              this.statusMsg.Text = "文本文件[" + Path.GetFileName(open.FileName) + "]已被成功导入！";
+                              break;
+                          default:
+                              this.richTextBox1.Rtf = File.ReadAllText(open.FileName);
+                              break;
 
 
+                      }
+                  }
+                  catch (Exception de)
+                  {
+                      // An unreadable file or one that is not valid RTF is reported like a failed
+                      // save; the status text is left unchanged.
+                      MessageBox.Show("导入文档时出现错误！" +
+                          "详细信息：" + de.Message, "导入", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                   }
               }
           }
@@ -421,6 +428,7 @@ namespace UserControls
           {
               FuHao Fh = new FuHao();
               Fh.ShowDialog();
+              Fh.Dispose();
 
           }
           //右键菜单 复制
@@ -483,7 +491,8 @@ namespace UserControls
                           // A file that is not a readable image throws here and is reported by the
                           // catch below.
                           bm = new Bitmap(fname);
-                          Clipboard.SetDataObject(bm);
+                          // Copied onto the clipboard, so the bitmap can be released after the paste.
+                          Clipboard.SetDataObject(bm, true);
 
                           //指定数据格式
                           DataFormats.Format df = DataFormats.GetFormat(DataFormats.Bitmap);
@@ -492,6 +501,7 @@ namespace UserControls
                           {
                               this.richTextBox1.Paste(df);
                           }
+                          bm.Dispose();
                       }
                       catch (Exception ey)
                       {
