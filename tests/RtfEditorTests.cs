@@ -126,7 +126,6 @@ namespace Tests
             timer.Start();
             Click("ImportFh");
             timer.Dispose();
-            dialog.Dispose();
             Assert.Equal("→", Clipboard.GetText());
             Menu("粘贴PToolStripMenuItem");
             Assert.Equal("→ world", rtb.Text);
