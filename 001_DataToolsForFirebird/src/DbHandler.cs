@@ -67,7 +67,6 @@ namespace DataToolsForFirebird
                     for (int x = 0; x < fieldNum; x++)
                     {
                         Type t = fcDatareader.GetFieldType(x);
-                        string str = fcDatareader.GetName(x);
                         Console.Write(fcDatareader.GetName(x) + ": " + t.ToString() + "; ");
                         Console.WriteLine();
                     }
@@ -115,7 +114,6 @@ namespace DataToolsForFirebird
             for (int x = 0; x < fieldNum; x++)
             {
                 Type t = fcDatareader.GetFieldType(x);
-                string str = fcDatareader.GetName(x);
                 Console.Write(fcDatareader.GetName(x) + ": " + t.ToString() + "; ");
 
                 Console.WriteLine();
@@ -272,7 +270,7 @@ namespace DataToolsForFirebird
             BinaryReader br = new BinaryReader(fs);
             // Row count from the header; it may exceed the rows stored, hence the extra cap of 100
             // below.
-            int nFldInc = br.ReadInt32();
+            int nRowCnt = br.ReadInt32();
             int nFldCnt = br.ReadInt32();
             System.Collections.ArrayList types = new System.Collections.ArrayList();
             for (int i = 0; i < nFldCnt; i++)
@@ -284,7 +282,7 @@ namespace DataToolsForFirebird
             }
             // Rows must be read in the same column order and with the same flag layout as written,
             // or every later value is misread.
-            for (int i = 0; i < nFldInc && i < 100; i++)
+            for (int i = 0; i < nRowCnt && i < 100; i++)
             {
                 for (int j = 0; j < nFldCnt; j++)
                 {
