@@ -21,22 +21,13 @@ namespace UserControls
         {
             public FieldInfo(string FieldValue, string FieldText)
             {
-                Text = "";
-                Value = "";
-                Width = 0;
-
                 Text = FieldText;
                 Value = FieldValue;
                 AutoResize = false;
-                Width = 0;
             }
 
             public FieldInfo(string FieldValue, string FieldText, int ColumnWidth)
             {
-                Text = "";
-                Value = "";
-                Width = 0;
-
                 Text = FieldText;
                 Value = FieldValue;
                 Width = ColumnWidth;
@@ -118,9 +109,8 @@ namespace UserControls
         /// </summary>
         public ListViewItem AddDataRow(DataRow dr)
         {
-            ListViewItem lvi = new ListViewItem();
-            lvi.ImageIndex = 0;
-            ListViewItem ret = lvi;
+            ListViewItem ret = new ListViewItem();
+            ret.ImageIndex = 0;
             int n = 0;
             string strFieldTag = "";
             foreach (FieldInfo fieldInfo in lstFI)
@@ -134,8 +124,8 @@ namespace UserControls
                 }
 
                 // A field missing from the table shows an empty cell rather than throwing.
-                string strVal = dr.Table.Columns.Contains(fieldInfo.Value.ToString())
-                    ? dr[fieldInfo.Value.ToString()].ToString() : "";
+                string strVal = dr.Table.Columns.Contains(fieldInfo.Value)
+                    ? dr[fieldInfo.Value].ToString() : "";
                 if (n == 0)
                 {
                     ret.Text = strVal;
@@ -263,7 +253,7 @@ namespace UserControls
                 if (fieldInfo.Value != ListViewItemTag)
                 {
                     ColumnHeader ch = new ColumnHeader();
-                    ch.Text = fieldInfo.Text.ToString();
+                    ch.Text = fieldInfo.Text;
                     if (!fieldInfo.AutoResize && fieldInfo.Width > 0)
                     {
                         ch.Width = fieldInfo.Width;
@@ -319,7 +309,7 @@ namespace UserControls
 
                 // Unlike AddDataRow, a missing column throws here, and the item must already hold
                 // as many subitems as there are fields.
-                string strVal = dr[fieldInfo.Value.ToString()].ToString();
+                string strVal = dr[fieldInfo.Value].ToString();
                 if (n == 0)
                 {
                     lvi.Text = strVal;
