@@ -154,11 +154,9 @@ namespace UserControls
           private void GetFonts()
           {
               System.Drawing.Text.InstalledFontCollection fonts = new System.Drawing.Text.InstalledFontCollection();
-              FontFamily[] ffs = fonts.Families;
-              foreach (FontFamily ff in ffs)
+              foreach (FontFamily ff in fonts.Families)
               {
-                  string lf = ff.Name;
-                  FontStyleList.Items.Add(lf);
+                  FontStyleList.Items.Add(ff.Name);
               }
               // Selects the entry only if that name is among the installed families; otherwise the
               // list is left without a selection.
@@ -193,15 +191,15 @@ namespace UserControls
           {
               Font font = this.richTextBox1.SelectionFont;
               if (font == null) return;
-              FontStyle thefont = this.richTextBox1.SelectionFont.Style;
+              FontStyle style = this.richTextBox1.SelectionFont.Style;
               // Like underline, only the strikeout flag is toggled; the other styles are kept.
-              if ((thefont & FontStyle.Strikeout) == FontStyle.Strikeout)
+              if ((style & FontStyle.Strikeout) == FontStyle.Strikeout)
               {
-                  font = new Font(font, thefont & ~FontStyle.Strikeout);
+                  font = new Font(font, style & ~FontStyle.Strikeout);
               }
               else
               {
-                  font = new Font(font, thefont | FontStyle.Strikeout);
+                  font = new Font(font, style | FontStyle.Strikeout);
               }
               this.richTextBox1.SelectionFont = font;
 
