@@ -191,15 +191,14 @@ namespace UserControls
           {
               Font font = this.richTextBox1.SelectionFont;
               if (font == null) return;
-              FontStyle style = this.richTextBox1.SelectionFont.Style;
               // Like underline, only the strikeout flag is toggled; the other styles are kept.
-              if ((style & FontStyle.Strikeout) == FontStyle.Strikeout)
+              if (font.Strikeout == false)
               {
-                  font = new Font(font, style & ~FontStyle.Strikeout);
+                  font = new Font(font, font.Style | FontStyle.Strikeout);
               }
               else
               {
-                  font = new Font(font, style | FontStyle.Strikeout);
+                  font = new Font(font, font.Style & ~FontStyle.Strikeout);
               }
               this.richTextBox1.SelectionFont = font;
 
